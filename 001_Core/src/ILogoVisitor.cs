@@ -14,7 +14,7 @@
 
 using System;
 using Antlr4.Runtime.Misc;
-using IParseTreeVisitor = Antlr4.Runtime.Tree.IParseTreeVisitor;
+using Antlr4.Runtime.Tree;
 using IToken = Antlr4.Runtime.IToken;
 
 /// <summary>
