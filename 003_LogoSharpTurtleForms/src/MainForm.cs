@@ -1,6 +1,7 @@
 using LogoSharp.Core.Abstractions;
 using LogoSharp.Core;
 using LogoSharp.Core.Runtime;
+using LogoSharp.GeoGebra;
 using LogoSharp.Turtle.Graphics;
 using Microsoft.Web.WebView2.WinForms;
 using System;

@@ -1,0 +1,20 @@
+namespace LogoSharp.Tests;
+
+/// <summary>
+/// Points the Desktop folder (and so ProcedureStorage's folder) at a scratch folder before any test
+/// touches it, so the tests leave the user's real Desktop untouched.
+/// </summary>
+internal static class TestDesktop
+{
+    public static readonly string Folder = Path.Combine(Path.GetTempPath(), "LogoSharpTests-" + Guid.NewGuid().ToString("N"));
+
+    static TestDesktop()
+    {
+        Directory.CreateDirectory(Folder);
+        Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Folder);
+    }
+
+    public static void Use()
+    {
+    }
+}
