@@ -31,6 +31,30 @@ internal sealed class FormDriver : IDisposable
 
     public void Click(string button) => Buttons[button].PerformClick();
 
+    /// <summary>
+    /// Clicks a button that opens modal dialogs and answers each in turn: the file name to type, if
+    /// any, then the button to press.
+    /// </summary>
+    public void ClickThroughDialogs(string button, params (string? FileName, string Answer)[] answers)
+    {
+        var queue = new Queue<(string? FileName, string Answer)>(answers);
+        using var timer = new Timer { Interval = 100 };
+        timer.Tick += (_, _) =>
+        {
+            var dialog = queue.Count == 0 ? null : Application.OpenForms.Cast<Form>().ToList()
+                .FirstOrDefault(f => f != Form && f.Visible && Descendants(f).OfType<Button>().Any(b => b.Text == queue.Peek().Answer));
+            if (dialog == null) return;
+            var (fileName, answer) = queue.Dequeue();
+            var controls = Descendants(dialog).ToList();
+            if (fileName != null)
+                controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*.")).Text = fileName;
+            controls.OfType<Button>().First(b => b.Text == answer).PerformClick();
+        };
+        timer.Start();
+        Click(button);
+        Assert.Empty(queue);
+    }
+
     public void PressF5() =>
         typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(Form, new object[] { new KeyEventArgs(Keys.F5) });
 

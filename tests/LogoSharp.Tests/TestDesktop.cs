@@ -1,3 +1,6 @@
+// WinForms under Mono wants its controls driven from one thread at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace LogoSharp.Tests;
 
 /// <summary>

@@ -79,7 +79,7 @@ namespace LogoSharp.GeoGebra.Graphics
             // and hands back the Task it started.
             if (_parentControl.InvokeRequired)
             {
-                return _parentControl.Invoke(() => ExecInternalAsync(js));
+                return (Task<string?>)_parentControl.Invoke(() => ExecInternalAsync(js));
             }
 
             return ExecInternalAsync(js);
@@ -106,11 +106,11 @@ namespace LogoSharp.GeoGebra.Graphics
 
             result = result.Trim();
 
-            // A bare label such as A is wrapped as ["A"], so both result forms deserialize into
-            // string[].
+            // The applet gives the new labels as one comma-separated string, such as "t1,a,b,c";
+            // each becomes one entry of the array. A JSON array deserializes as it is.
             if (!result.StartsWith("["))
             {
-                result = $"[\"{result}\"]";
+                return result.Split(',').Select(label => label.Trim()).ToArray();
             }
 
             return JsonConvert.DeserializeObject<string[]>(result) ?? Array.Empty<string>();
@@ -124,7 +124,7 @@ namespace LogoSharp.GeoGebra.Graphics
         {
             if (_parentControl.InvokeRequired)
             {
-                return _parentControl.Invoke(() => _webView.ExecuteScriptAsync(js));
+                return (Task)_parentControl.Invoke(() => _webView.ExecuteScriptAsync(js));
             }
             return _webView.ExecuteScriptAsync(js);
         }
@@ -180,7 +180,7 @@ namespace LogoSharp.GeoGebra.Graphics
         }
 
 
-        public async Task<(double X, double Y)> GetCoordsAsync(string name)
+        public async Task<(double x, double y)> GetCoordsAsync(string name)
         {
             // These are two separate round trips, so x and y are read at different moments.
             double x = await GetXAsync(name);
@@ -204,8 +204,8 @@ namespace LogoSharp.GeoGebra.Graphics
         public async Task<double> GetDistanceAsync(object name1, object name2)
         {
             // The JS concatenation builds e.g. Distance(A,B). The value of the first label created
-            // is then read.
-            string js = $@"ggbApplet.getValue(ggbApplet.evalCommandGetLabels('Distance(' + {JsonConvert.SerializeObject(name1)} + ',' + {JsonConvert.SerializeObject(name2)} + ')')[0])";
+            // is then read from the comma-separated labels.
+            string js = $@"ggbApplet.getValue(ggbApplet.evalCommandGetLabels('Distance(' + {JsonConvert.SerializeObject(name1)} + ',' + {JsonConvert.SerializeObject(name2)} + ')').split(',')[0])";
             string? result = await ExecAsync(js);
             return double.TryParse(result, NumberStyles.Any, CultureInfo.InvariantCulture, out var val) ? val : 0.0;
         }

@@ -385,8 +385,6 @@ public class LogoAstVisitor : LogoBaseVisitor<AstNode>
         // POLYGON expr+ (labeled)
         if (context.POLYGON() != null)
         {
-            // Unlike the other geometry commands, neither polygon branch calls WithSource, so
-            // these nodes carry no source position.
             if (context.STRINGWORD() != null)
             {
                 var label = context.STRINGWORD().GetText().Substring(1);
@@ -395,7 +393,7 @@ public class LogoAstVisitor : LogoBaseVisitor<AstNode>
                 {
                     points.Add(Visit(expr));
                 }
-                return new PolygonNode(label, points);
+                return new PolygonNode(label, points).WithSource(context);
             }
             else
             {
@@ -404,7 +402,7 @@ public class LogoAstVisitor : LogoBaseVisitor<AstNode>
                 {
                     points.Add(Visit(expr));
                 }
-                return new PolygonAutoNode(points);
+                return new PolygonAutoNode(points).WithSource(context);
             }
         }
 
