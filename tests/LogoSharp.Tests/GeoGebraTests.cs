@@ -7,13 +7,13 @@ using ExecutionContext = LogoSharp.Core.Runtime.ExecutionContext;
 namespace LogoSharp.Tests;
 
 /// <summary>GeoGebra program jobs 13 and 14, through LogoEngine with the real GeoGebraWorld and geogebra.html.</summary>
-public class GeoGebraTests
+public class GeoGebraTests : EngineTests
 {
-    private readonly List<string> _printed = new();
-    private readonly ExecutionContext _context;
-    private readonly LogoEngine _engine;
+    public GeoGebraTests() : base(NewWorld())
+    {
+    }
 
-    public GeoGebraTests()
+    private static GeoGebraWorld NewWorld()
     {
         TestDesktop.Use();
         var view = new WebView2();
@@ -21,16 +21,7 @@ public class GeoGebraTests
         view.CoreWebView2!.Navigate(new Uri(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "geogebra.html")).AbsoluteUri);
         var world = new GeoGebraWorld(view, view);
         world.SetReady();
-        _context = new ExecutionContext(world, null, text => _printed.Add(text));
-        _engine = new LogoEngine(_context);
-    }
-
-    private List<string> Run(string code)
-    {
-        _printed.Clear();
-        var result = _engine.Execute(code);
-        Assert.True(result.Success, result.ErrorMessage);
-        return _printed.ToList();
+        return world;
     }
 
     [Fact]

@@ -1,38 +1,13 @@
-using LogoSharp.Core;
-using LogoSharp.Core.Abstractions;
-using LogoSharp.Core.Ast;
-using LogoSharp.Core.Runtime;
 using Antlr4.Runtime;
-using ExecutionContext = LogoSharp.Core.Runtime.ExecutionContext;
+using LogoSharp.Core.Ast.Statements;
 
 namespace LogoSharp.Tests;
 
 /// <summary>Language jobs 1-9, through LogoEngine.Execute on a real ExecutionContext.</summary>
-public class LanguageTests
+public class LanguageTests : EngineTests
 {
-    private readonly List<string> _printed = new();
-    private readonly ExecutionContext _context;
-    private readonly LogoEngine _engine;
-
-    public LanguageTests()
+    public LanguageTests() : base(null)
     {
-        _context = new ExecutionContext(null, null, text => _printed.Add(text));
-        _engine = new LogoEngine(_context);
-    }
-
-    private List<string> Run(string code)
-    {
-        _printed.Clear();
-        var result = _engine.Execute(code);
-        Assert.True(result.Success, result.ErrorMessage);
-        return _printed.ToList();
-    }
-
-    private string Fail(string code)
-    {
-        var result = _engine.Execute(code);
-        Assert.False(result.Success);
-        return result.ErrorMessage!;
     }
 
     [Fact]
@@ -48,17 +23,16 @@ public class LanguageTests
     }
 
     [Theory]
-    [InlineData("print quotient 5 0", "Errore: Errore LOGO: Divisione per zero non consentita.")]
-    [InlineData("print remainder 5 0", "Errore: Errore LOGO: Modulo per zero non consentito.")]
-    [InlineData("print sqrt -1", "Errore: Errore LOGO: Impossibile calcolare la radice quadrata di un numero negativo.")]
-    [InlineData("print log 1 5", "Errore: Errore LOGO: La base del logaritmo deve essere maggiore di 0 e diversa da 1.")]
-    [InlineData("print factorial -1", "Errore: Errore LOGO: Il fattoriale non è definito per numeri negativi.")]
-    [InlineData("print random 0", "Errore: Errore LOGO: Il valore massimo per RANDOM deve essere maggiore di 0.")]
+    [InlineData("print quotient 5 0", "Errore LOGO: Divisione per zero non consentita.")]
+    [InlineData("print remainder 5 0", "Errore LOGO: Modulo per zero non consentito.")]
+    [InlineData("print sqrt -1", "Errore LOGO: Impossibile calcolare la radice quadrata di un numero negativo.")]
+    [InlineData("print log 1 5", "Errore LOGO: La base del logaritmo deve essere maggiore di 0 e diversa da 1.")]
+    [InlineData("print factorial -1", "Errore LOGO: Il fattoriale non è definito per numeri negativi.")]
+    [InlineData("print random 0", "Errore LOGO: Il valore massimo per RANDOM deve essere maggiore di 0.")]
     [InlineData("print asin 2", "Errore LOGO: ASIN è definito solo per valori compresi tra -1 e 1.")]
     public void Math_errors_give_their_italian_message(string code, string message)
     {
-        Assert.StartsWith("Errore: ", Fail(code));
-        Assert.Contains(message.Replace("Errore: ", ""), Fail(code));
+        Assert.StartsWith("Errore: " + message, Fail(code));
     }
 
     [Fact]
@@ -112,6 +86,8 @@ public class LanguageTests
         Assert.Contains("[Info] Il nome 'dup' è riservato o già esistente. La procedura è stata registrata come 'dup2'.", result.TextOutput);
         Assert.Contains("registrata come 'dup3'", result.TextOutput);
         Assert.Equal(new[] { "5", "10" }, Run("print dup 5 print dup2 5"));
+        // A reserved word never lexes as a procedure name, so its branch is reached only by a direct call.
+        Assert.Equal("print2", _context.DefineProcedure("print", new ProcedureDefNode("print", new(), new())));
     }
 
     [Fact]

@@ -1,7 +1,6 @@
 extern alias turtle;
 using System.Text.RegularExpressions;
 using LogoSharp.Core;
-using LogoSharp.Core.Runtime;
 using turtle::LogoSharp.Turtle.Graphics;
 using ExecutionContext = LogoSharp.Core.Runtime.ExecutionContext;
 
