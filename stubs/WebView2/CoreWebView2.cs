@@ -39,7 +39,6 @@ namespace Microsoft.Web.WebView2.Core
 
         public void NavigateToString(string html)
         {
-            _engine = NewEngine();
             var svg = SvgElement.Match(html);
             _view.ShowSvg(svg.Success ? SvgDocument.FromSvg<SvgDocument>(svg.Value) : null);
         }
