@@ -78,7 +78,7 @@
         };
         var point = function (p, label) { return add(label || nextLabel(applet, true), { type: "point", x: p.x, y: p.y }); };
         var line = function (type, p, d, label) { return add(label || nextLabel(applet, false), { type: type, p: p, d: d }); };
-        var number = function (base, value) { return add(name || free(applet, base + text.map(function (t) { return t.trim(); }).join("")), { type: "number", value: value }); };
+        var number = function (base, value) { return add(name || free(applet, base + text.map(function (t) { return t.replace(/\W/g, ""); }).join("")), { type: "number", value: value }); };
 
         switch (verb) {
             case "":

@@ -27,9 +27,9 @@ public class GeoGebraTests : EngineTests
     [Fact]
     public void Triangle_queries_give_computed_values()
     {
-        Assert.Equal(new[] { "5", "6", "90", "3", "4", "[3 0]", "3", "1.333" },
+        Assert.Equal(new[] { "5", "4", "6", "90", "3", "4", "[3 0]", "3", "1.333" },
             Run("point \"A [0 0] punto \"B [3 0] point \"C [0 4] polygon \"tri \"A \"B \"C " +
-                "print distance \"B \"C print area \"tri print angle \"B \"A \"C " +
+                "print distance \"B \"C print distance [0 0] \"C print area \"tri print angle \"B \"A \"C " +
                 "print getx \"B print coordy \"C print getcoord \"B segment \"s \"A \"B print getlength \"s " +
                 "retta \"r \"B [0 -4] print slope \"r"));
     }

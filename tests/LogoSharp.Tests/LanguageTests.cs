@@ -97,6 +97,7 @@ public class LanguageTests : EngineTests
         Assert.Contains("Variabile non definita: k", Fail("print :k"));
         Assert.Contains("La procedura 'first3' richiede 0 argomenti (forniti: 1)", Fail("first3 1"));
         Assert.Contains("Procedura 'nessuna' non definita.", Fail("nessuna"));
+        Assert.Equal(new[] { "1", "2", "1", "2" }, Run("output 5 repeat 2 [print 1 print 2]"));
     }
 
     [Fact]
@@ -106,6 +107,9 @@ public class LanguageTests : EngineTests
         Assert.False(result.Success);
         Assert.StartsWith("Errore: ", result.ErrorMessage);
         Assert.Contains("ITurtleWorld", result.ErrorMessage);
+        Assert.Equal("Errore: Errore di sintassi alla riga 2, colonna 9, vicino a ']'.", Fail("print 1\nprint 2 ]"));
+        Assert.Equal("Errore: Errore di sintassi alla riga 1, colonna 9: carattere non riconosciuto.", Fail("print 1 @"));
+        Assert.Equal(new[] { "1" }, _printed);
     }
 
     [Theory]

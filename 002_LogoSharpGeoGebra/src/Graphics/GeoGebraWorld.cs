@@ -205,7 +205,7 @@ namespace LogoSharp.GeoGebra.Graphics
         {
             // The JS concatenation builds e.g. Distance(A,B). The value of the first label created
             // is then read from the comma-separated labels.
-            string js = $@"ggbApplet.getValue(ggbApplet.evalCommandGetLabels('Distance(' + {JsonConvert.SerializeObject(name1)} + ',' + {JsonConvert.SerializeObject(name2)} + ')').split(',')[0])";
+            string js = $@"ggbApplet.getValue(ggbApplet.evalCommandGetLabels('Distance(' + {JsonConvert.SerializeObject(ConvertToGeoGebraArg(name1))} + ',' + {JsonConvert.SerializeObject(ConvertToGeoGebraArg(name2))} + ')').split(',')[0])";
             string? result = await ExecAsync(js);
             return double.TryParse(result, NumberStyles.Any, CultureInfo.InvariantCulture, out var val) ? val : 0.0;
         }

@@ -2,6 +2,7 @@ using Antlr4.Runtime;
 using Antlr4.Runtime.Misc;
 using LogoSharp.Core.Ast;
 using LogoSharp.Core.Ast.Statements;
+using LogoSharp.Core.Parsing;
 using LogoSharp.Core.Runtime;
 
 namespace LogoSharp.Core;
@@ -26,8 +27,12 @@ public class LogoEngine
             // 1. Antlr4 Parsing
             var inputStream = new AntlrInputStream(code);
             var lexer = new LogoLexer(inputStream);
+            lexer.RemoveErrorListeners();
+            lexer.AddErrorListener(new LogoErrorListener());
             var commonTokenStream = new CommonTokenStream(lexer);
             var parser = new LogoParser(commonTokenStream);
+            parser.RemoveErrorListeners();
+            parser.AddErrorListener(new LogoErrorListener());
 
             var tree = parser.program();
 

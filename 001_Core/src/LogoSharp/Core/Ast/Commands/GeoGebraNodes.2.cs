@@ -29,9 +29,9 @@ public class GetDistanceNode : AstNode
 
         if (ctx.World is IGeoGebraWorld ggb)
         {
-            // The async query is blocked on synchronously because Execute is void; null operands
-            // become an empty name rather than failing here.
-            double dist = ggb.GetDistanceAsync(o1?.ToString() ?? string.Empty, o2?.ToString() ?? string.Empty).GetAwaiter().GetResult();
+            // The async query is blocked on synchronously because Execute is void. Names and
+            // coordinate values pass as they are; null operands become an empty name.
+            double dist = ggb.GetDistanceAsync(o1 ?? string.Empty, o2 ?? string.Empty).GetAwaiter().GetResult();
             ctx.LastValue = dist;
         }
         else

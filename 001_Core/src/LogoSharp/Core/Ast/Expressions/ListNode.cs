@@ -462,14 +462,20 @@ namespace LogoSharp.Core.Ast.Expressions
                 ctx.SetVariable(paramName, args[i]);
             }
 
-            Body.Execute(ctx);
-            var result = ctx.LastValue;
-
-            foreach (var kvp in oldVars)
+            object? result;
+            try
             {
-                if (kvp.Value != null)
+                Body.Execute(ctx);
+                result = ctx.LastValue;
+            }
+            finally
+            {
+                foreach (var kvp in oldVars)
                 {
-                    ctx.SetVariable(kvp.Key, kvp.Value);
+                    if (kvp.Value != null)
+                    {
+                        ctx.SetVariable(kvp.Key, kvp.Value);
+                    }
                 }
             }
 

@@ -9,13 +9,15 @@ namespace LogoSharp.Core.Ast.Statements
             _statements = statements;
         }
         /// <summary>
-        /// Statements always run in order; returning state is not checked at this level.
+        /// Statements always run in order. An output at this level ends only the statement it is
+        /// in, so the returning state is cleared after each one.
         /// </summary>
         public override void Execute(ExecutionContext ctx)
         {
             foreach (var s in _statements)
             {
                 s.Execute(ctx);
+                ctx.ResetReturning();
             }
         }
     }
