@@ -8,8 +8,9 @@
         this.params = params;
     }
 
+    // Like the real applet, which first loads its code, ggbApplet exists only a while after inject.
     GGBApplet.prototype.inject = function () {
-        window.ggbApplet = new Applet();
+        setTimeout(function () { window.ggbApplet = new Applet(); }, 300);
     };
 
     function Applet() {

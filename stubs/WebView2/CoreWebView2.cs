@@ -63,20 +63,19 @@ namespace Microsoft.Web.WebView2.Core
             Later(1, () => DOMContentLoaded?.Invoke(this, EventArgs.Empty));
         }
 
-        internal async Task<string> ExecuteScriptAsync(string script)
+        internal Task<string> ExecuteScriptAsync(string script)
         {
-            var value = _engine.Evaluate(script);
-            // A Promise is awaited; any other value settles at once.
-            var settled = new TaskCompletionSource<JsValue>();
-            var done = new ClrFunction(_engine, "done", (_, args) =>
+            try
             {
-                settled.TrySetResult(args.Length > 0 ? args[0] : JsValue.Undefined);
-                return JsValue.Undefined;
-            });
-            _engine.Invoke(_engine.Evaluate("(function (v, done) { Promise.resolve(v).then(done, done); })"), value, done);
-            _engine.Advanced.ProcessTasks();
-            var result = await settled.Task;
-            return result.IsUndefined() ? "null" : new JsonSerializer(_engine).Serialize(result).ToString();
+                // As in the real control, a Promise is not awaited: it reads as {}.
+                var value = _engine.Evaluate(script);
+                _engine.Advanced.ProcessTasks();
+                return Task.FromResult(value.IsUndefined() ? "null" : new JsonSerializer(_engine).Serialize(value).ToString());
+            }
+            catch (Exception e)
+            {
+                return Task.FromException<string>(e);
+            }
         }
 
         private Engine NewEngine()

@@ -30,7 +30,7 @@ namespace Microsoft.Web.WebView2.WinForms
             return Task.FromResult(true);
         }
 
-        /// <summary>The script's value as JSON text; a Promise is awaited first.</summary>
+        /// <summary>The script's value as JSON text; a Promise is not awaited.</summary>
         public Task<string> ExecuteScriptAsync(string script)
         {
             if (CoreWebView2 == null) throw new InvalidOperationException("CoreWebView2 non inizializzato.");

@@ -19,6 +19,8 @@ public class GeoGebraTests : EngineTests
         var view = new WebView2();
         view.EnsureCoreWebView2Async(null).Wait();
         view.CoreWebView2!.Navigate(new Uri(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "geogebra.html")).AbsoluteUri);
+        while (view.ExecuteScriptAsync("window.ggbApplet === undefined").Result == "true")
+            System.Windows.Forms.Application.DoEvents();
         var world = new GeoGebraWorld(view, view);
         world.SetReady();
         return world;

@@ -363,24 +363,16 @@ namespace LogoSharp.GeoGebra.Forms
         }
 
         /// <summary>
-        /// The script polls every 100 ms with no time limit. The returned Promise is awaited by
-        /// ExecuteScriptAsync, so this task completes only once ggbApplet.evalCommand exists.
+        /// Polls every 100 ms with no time limit. ExecuteScriptAsync does not await a Promise, so
+        /// the check is a plain value and this task completes only once ggbApplet.evalCommand exists.
         /// </summary>
         private async Task WaitForGeoGebraReady()
         {
-            string checkScript = @"
-                new Promise(resolve => {
-                    function check() {
-                        if (window.ggbApplet && ggbApplet.evalCommand) {
-                            resolve(true);
-                        } else {
-                            setTimeout(check, 100);
-                        }
-                    }
-                    check();
-                });
-            ";
-            await _webView.ExecuteScriptAsync(checkScript);
+            string checkScript = "!!(window.ggbApplet && ggbApplet.evalCommand)";
+            while (await _webView.ExecuteScriptAsync(checkScript) != "true")
+            {
+                await Task.Delay(100);
+            }
         }
 
         /// <summary>

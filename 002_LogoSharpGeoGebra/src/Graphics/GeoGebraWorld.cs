@@ -89,7 +89,7 @@ namespace LogoSharp.GeoGebra.Graphics
         {
             // Escapa automaticamente la stringa per JS (gestisce virgolette ed escape chars)
             string js = $"ggbApplet.evalCommand({JsonConvert.SerializeObject(cmd)});";
-            return ExecJsAsync(js);
+            return ExecAsync(js);
         }
 
         public async Task<string[]?> ExecGetLabelsAsync(string cmd)
