@@ -42,14 +42,14 @@ public class LogoEngine
             // yields a ProgramNode.
             var program = (ProgramNode)visitor.VisitProgram(tree);
 
-            // 4. Reset Graphics Change Flag
+            // 3. Reset Graphics Change Flag
             _context.HasGraphicsChanged = false;
             _context.ClearOutputBuffer();
 
-            // 5. Execute AST
+            // 4. Execute AST
             program.Execute(_context);
 
-            // 6. Gather Results
+            // 5. Gather Results
             var accumulatedOutput = _context.GetAccumulatedOutput();
             var value = _context.LastValue;
             var graphicsUpdated = _context.HasGraphicsChanged;

@@ -9,9 +9,9 @@ namespace LogoSharp.Core.Ast
         /// </summary>
         public static T WithSource<T>(this T node, ParserRuleContext ctx) where T : AstNode
         {
-            var type = ctx.Start.InputStream;
+            var input = ctx.Start.InputStream;
             var interval = new Antlr4.Runtime.Misc.Interval(ctx.Start.StartIndex, ctx.Stop.StopIndex);
-            node.SourceText = type.GetText(interval);
+            node.SourceText = input.GetText(interval);
             return node;
         }
     }

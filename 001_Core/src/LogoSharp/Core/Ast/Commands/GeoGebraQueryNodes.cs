@@ -135,8 +135,8 @@ public class GetAngleNode : AstNode
 
         if (ctx.World is IGeoGebraWorld ggb)
         {
-            // Unlike the other queries, the raw operand values are passed without converting them
-            // to strings.
+            // As with distance, the raw operand values are passed without converting them to
+            // strings.
             double angle = ggb.GetAngleAsync(o1, o2, o3!).GetAwaiter().GetResult();
             ctx.LastValue = angle;
         }

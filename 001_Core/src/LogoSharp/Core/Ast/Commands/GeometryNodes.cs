@@ -37,7 +37,7 @@ namespace LogoSharp.Core.Ast.Commands
 
             // The world check comes after both arguments are evaluated. Any side effects of the
             // argument expressions therefore still happen when the world is wrong.
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("SEGMENTO è disponibile solo nel mondo GeoGebra.");
             }
@@ -49,7 +49,7 @@ namespace LogoSharp.Core.Ast.Commands
 
             // GetAwaiter().GetResult() blocks until creation finishes and rethrows the task's own
             // exception, not an AggregateException.
-            gegWorld.CreateSegmentAsync(_name, p1!, p2!).GetAwaiter().GetResult();
+            geoWorld.CreateSegmentAsync(_name, p1!, p2!).GetAwaiter().GetResult();
             // LastValue gets the requested name, not a value returned by the world.
             ctx.LastValue = _name;
         }
@@ -92,7 +92,7 @@ namespace LogoSharp.Core.Ast.Commands
             _p2Expr.Execute(ctx);
             object? p2 = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("SEGMENTO è disponibile solo nel mondo GeoGebra.");
             }
@@ -102,7 +102,7 @@ namespace LogoSharp.Core.Ast.Commands
 
             // The generated name is known only after this call, so LastValue must be set from its
             // result.
-            string generatedName = gegWorld.CreateUnnamedSegmentAsync(p1!, p2!).GetAwaiter().GetResult();
+            string generatedName = geoWorld.CreateUnnamedSegmentAsync(p1!, p2!).GetAwaiter().GetResult();
             ctx.LastValue = generatedName;
         }
 
@@ -135,9 +135,9 @@ namespace LogoSharp.Core.Ast.Commands
             // empty string, and that string is sent as the object name.
             string objName = ctx.LastValue?.ToString() ?? string.Empty;
 
-            if (ctx.World is IGeoGebraWorld gegWorld)
+            if (ctx.World is IGeoGebraWorld geoWorld)
             {
-                double len = gegWorld.GetLengthAsync(objName).GetAwaiter().GetResult();
+                double len = geoWorld.GetLengthAsync(objName).GetAwaiter().GetResult();
                 ctx.LastValue = len;
             }
             else
@@ -172,7 +172,7 @@ namespace LogoSharp.Core.Ast.Commands
             _p2Expr.Execute(ctx);
             object? p2 = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("RETTA è disponibile solo nel mondo GeoGebra.");
             }
@@ -180,7 +180,7 @@ namespace LogoSharp.Core.Ast.Commands
             ValidatePointOrCoords(p1!, "primo");
             ValidatePointOrCoords(p2!, "secondo");
 
-            gegWorld.CreateLineAsync(_name, p1!, p2!).GetAwaiter().GetResult();
+            geoWorld.CreateLineAsync(_name, p1!, p2!).GetAwaiter().GetResult();
             // As with SEGMENTO, the requested name is the result, not anything returned by the
             // world.
             ctx.LastValue = _name;
@@ -218,7 +218,7 @@ namespace LogoSharp.Core.Ast.Commands
             _p2Expr.Execute(ctx);
             object? p2 = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("RETTA è disponibile solo nel mondo GeoGebra.");
             }
@@ -226,7 +226,7 @@ namespace LogoSharp.Core.Ast.Commands
             ValidatePointOrCoords(p1!, "primo");
             ValidatePointOrCoords(p2!, "secondo");
 
-            string generatedName = gegWorld.CreateUnnamedLineAsync(p1!, p2!).GetAwaiter().GetResult();
+            string generatedName = geoWorld.CreateUnnamedLineAsync(p1!, p2!).GetAwaiter().GetResult();
             ctx.LastValue = generatedName;
         }
 
@@ -265,7 +265,7 @@ namespace LogoSharp.Core.Ast.Commands
             _secondExpr.Execute(ctx);
             object? second = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("CIRCONFERENZA è disponibile solo nel mondo GeoGebra.");
             }
@@ -273,7 +273,7 @@ namespace LogoSharp.Core.Ast.Commands
             ValidateCenter(center!);
             ValidateSecondArgument(second!);
 
-            gegWorld.CreateCircleAsync(_name, center!, second!).GetAwaiter().GetResult();
+            geoWorld.CreateCircleAsync(_name, center!, second!).GetAwaiter().GetResult();
             ctx.LastValue = _name;
         }
 
@@ -325,7 +325,7 @@ namespace LogoSharp.Core.Ast.Commands
             _secondExpr.Execute(ctx);
             object? second = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("CIRCONFERENZA è disponibile solo nel mondo GeoGebra.");
             }
@@ -333,7 +333,7 @@ namespace LogoSharp.Core.Ast.Commands
             ValidateCenter(center!);
             ValidateSecondArgument(second!);
 
-            string generatedName = gegWorld.CreateUnnamedCircleAsync(center!, second!).GetAwaiter().GetResult();
+            string generatedName = geoWorld.CreateUnnamedCircleAsync(center!, second!).GetAwaiter().GetResult();
             ctx.LastValue = generatedName;
         }
 
@@ -382,7 +382,7 @@ namespace LogoSharp.Core.Ast.Commands
             _obj2Expr.Execute(ctx);
             object? obj2 = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("INTERSEZIONE è disponibile solo nel mondo GeoGebra.");
             }
@@ -390,7 +390,7 @@ namespace LogoSharp.Core.Ast.Commands
             // The result takes one of three shapes depending on how many points come back. No
             // points gives null, one point gives a single name string, and several points give the
             // whole list. Callers must handle all three.
-            List<string> names = gegWorld.CreateIntersectionAsync(_name, obj1!, obj2!).GetAwaiter().GetResult();
+            List<string> names = geoWorld.CreateIntersectionAsync(_name, obj1!, obj2!).GetAwaiter().GetResult();
             // A null list is treated the same as an empty one.
             if (names == null || names.Count == 0)
             {
@@ -429,12 +429,12 @@ namespace LogoSharp.Core.Ast.Commands
             _obj2Expr.Execute(ctx);
             object? obj2 = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("INTERSEZIONE è disponibile solo nel mondo GeoGebra.");
             }
 
-            List<string> names = gegWorld.CreateUnnamedIntersectionAsync(obj1!, obj2!).GetAwaiter().GetResult();
+            List<string> names = geoWorld.CreateUnnamedIntersectionAsync(obj1!, obj2!).GetAwaiter().GetResult();
             if (names == null || names.Count == 0)
             {
                 ctx.LastValue = null;
@@ -481,7 +481,7 @@ namespace LogoSharp.Core.Ast.Commands
                 arg2 = ctx.LastValue;
             }
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("PUNTOMEDIO è disponibile solo nel mondo GeoGebra.");
             }
@@ -492,7 +492,7 @@ namespace LogoSharp.Core.Ast.Commands
             if (arg2 != null) ValidateArgument(arg2!, "secondo");
 
             // Unlike SEGMENTO, the value is the name the world returns, not the requested one.
-            string result = gegWorld.CreateMidpointAsync(_name, arg1!, arg2).GetAwaiter().GetResult();
+            string result = geoWorld.CreateMidpointAsync(_name, arg1!, arg2).GetAwaiter().GetResult();
             ctx.LastValue = result;
         }
 
@@ -532,7 +532,7 @@ namespace LogoSharp.Core.Ast.Commands
                 arg2 = ctx.LastValue;
             }
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("PUNTOMEDIO è disponibile solo nel mondo GeoGebra.");
             }
@@ -540,7 +540,7 @@ namespace LogoSharp.Core.Ast.Commands
             ValidateArgument(arg1!, "primo");
             if (arg2 != null) ValidateArgument(arg2!, "secondo");
 
-            string result = gegWorld.CreateUnnamedMidpointAsync(arg1!, arg2).GetAwaiter().GetResult();
+            string result = geoWorld.CreateUnnamedMidpointAsync(arg1!, arg2).GetAwaiter().GetResult();
             ctx.LastValue = result;
         }
 
@@ -578,7 +578,7 @@ namespace LogoSharp.Core.Ast.Commands
             _lineExpr.Execute(ctx);
             object? line = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("PERPENDICOLARE è disponibile solo nel mondo GeoGebra.");
             }
@@ -586,7 +586,7 @@ namespace LogoSharp.Core.Ast.Commands
             ValidatePoint(pt!);
             ValidateLine(line!);
 
-            string result = gegWorld.CreatePerpendicularLineAsync(_name, pt!, line!).GetAwaiter().GetResult();
+            string result = geoWorld.CreatePerpendicularLineAsync(_name, pt!, line!).GetAwaiter().GetResult();
             ctx.LastValue = result;
         }
 
@@ -633,7 +633,7 @@ namespace LogoSharp.Core.Ast.Commands
             _lineExpr.Execute(ctx);
             object? line = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("PERPENDICOLARE è disponibile solo nel mondo GeoGebra.");
             }
@@ -641,7 +641,7 @@ namespace LogoSharp.Core.Ast.Commands
             ValidatePoint(pt!);
             ValidateLine(line!);
 
-            string result = gegWorld.CreateUnnamedPerpendicularLineAsync(pt!, line!).GetAwaiter().GetResult();
+            string result = geoWorld.CreateUnnamedPerpendicularLineAsync(pt!, line!).GetAwaiter().GetResult();
             ctx.LastValue = result;
         }
 
@@ -686,7 +686,7 @@ namespace LogoSharp.Core.Ast.Commands
             _lineExpr.Execute(ctx);
             object? line = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("PARALLELA è disponibile solo nel mondo GeoGebra.");
             }
@@ -694,7 +694,7 @@ namespace LogoSharp.Core.Ast.Commands
             ValidatePoint(pt!);
             ValidateLine(line!);
 
-            string result = gegWorld.CreateParallelLineAsync(_name, pt!, line!).GetAwaiter().GetResult();
+            string result = geoWorld.CreateParallelLineAsync(_name, pt!, line!).GetAwaiter().GetResult();
             ctx.LastValue = result;
         }
 
@@ -740,7 +740,7 @@ namespace LogoSharp.Core.Ast.Commands
             _lineExpr.Execute(ctx);
             object? line = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("PARALLELA è disponibile solo nel mondo GeoGebra.");
             }
@@ -748,7 +748,7 @@ namespace LogoSharp.Core.Ast.Commands
             ValidatePoint(pt!);
             ValidateLine(line!);
 
-            string result = gegWorld.CreateUnnamedParallelLineAsync(pt!, line!).GetAwaiter().GetResult();
+            string result = geoWorld.CreateUnnamedParallelLineAsync(pt!, line!).GetAwaiter().GetResult();
             ctx.LastValue = result;
         }
 
@@ -787,7 +787,7 @@ namespace LogoSharp.Core.Ast.Commands
         {
             // Here the world is checked before any vertex is evaluated, unlike the other commands.
             // A wrong world therefore runs no vertex expressions.
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("POLIGONO è disponibile solo nel mondo GeoGebra.");
             }
@@ -805,7 +805,7 @@ namespace LogoSharp.Core.Ast.Commands
                 vertices.Add(v!);
             }
 
-            string result = gegWorld.CreatePolygonAsync(_name, vertices).GetAwaiter().GetResult();
+            string result = geoWorld.CreatePolygonAsync(_name, vertices).GetAwaiter().GetResult();
             ctx.LastValue = result;
         }
 
@@ -833,7 +833,7 @@ namespace LogoSharp.Core.Ast.Commands
 
         public override void Execute(ExecutionContext ctx)
         {
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("POLIGONO è disponibile solo nel mondo GeoGebra.");
             }
@@ -847,7 +847,7 @@ namespace LogoSharp.Core.Ast.Commands
                 vertices.Add(v!);
             }
 
-            string result = gegWorld.CreateUnnamedPolygonAsync(vertices).GetAwaiter().GetResult();
+            string result = geoWorld.CreateUnnamedPolygonAsync(vertices).GetAwaiter().GetResult();
             ctx.LastValue = result;
         }
 
@@ -900,14 +900,14 @@ namespace LogoSharp.Core.Ast.Commands
                 arg3 = ctx.LastValue;
             }
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("BISETTRICE è disponibile solo nel mondo GeoGebra.");
             }
 
             // No argument validation happens here. The result shape rule matches INTERSEZIONE:
             // null for none, a string for one, a list for several.
-            List<string> names = gegWorld.CreateAngleBisectorAsync(_name, arg1!, arg2!, arg3).GetAwaiter().GetResult();
+            List<string> names = geoWorld.CreateAngleBisectorAsync(_name, arg1!, arg2!, arg3).GetAwaiter().GetResult();
             if (names == null || names.Count == 0)
             {
                 ctx.LastValue = null;
@@ -955,12 +955,12 @@ namespace LogoSharp.Core.Ast.Commands
                 arg3 = ctx.LastValue;
             }
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("BISETTRICE è disponibile solo nel mondo GeoGebra.");
             }
 
-            List<string> names = gegWorld.CreateUnnamedAngleBisectorAsync(arg1!, arg2!, arg3).GetAwaiter().GetResult();
+            List<string> names = geoWorld.CreateUnnamedAngleBisectorAsync(arg1!, arg2!, arg3).GetAwaiter().GetResult();
             if (names == null || names.Count == 0)
             {
                 ctx.LastValue = null;
@@ -1001,14 +1001,14 @@ namespace LogoSharp.Core.Ast.Commands
             _arg2Expr.Execute(ctx);
             object? arg2 = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("BISETTRICERETTE è disponibile solo nel mondo GeoGebra.");
             }
 
             // The arguments are passed unvalidated, so their meaning is left entirely to the
             // world.
-            List<string> names = gegWorld.CreateLineBisectorAsync(_name, arg1!, arg2!).GetAwaiter().GetResult();
+            List<string> names = geoWorld.CreateLineBisectorAsync(_name, arg1!, arg2!).GetAwaiter().GetResult();
             if (names == null || names.Count == 0)
             {
                 ctx.LastValue = null;
@@ -1046,12 +1046,12 @@ namespace LogoSharp.Core.Ast.Commands
             _arg2Expr.Execute(ctx);
             object? arg2 = ctx.LastValue;
 
-            if (ctx.World is not IGeoGebraWorld gegWorld)
+            if (ctx.World is not IGeoGebraWorld geoWorld)
             {
                 throw new InvalidOperationException("BISETTRICERETTE è disponibile solo nel mondo GeoGebra.");
             }
 
-            List<string> names = gegWorld.CreateUnnamedLineBisectorAsync(arg1!, arg2!).GetAwaiter().GetResult();
+            List<string> names = geoWorld.CreateUnnamedLineBisectorAsync(arg1!, arg2!).GetAwaiter().GetResult();
             if (names == null || names.Count == 0)
             {
                 ctx.LastValue = null;

@@ -36,7 +36,7 @@ public class NegateNode : AstNode
     public override void Execute(ExecutionContext ctx)
     {
         _inner.Execute(ctx);
-        ctx.LastValue = -Convert.ToDouble(ctx.LastValue, System.Globalization.CultureInfo.InvariantCulture);
+        ctx.LastValue = -Convert.ToDouble(ctx.LastValue, CultureInfo.InvariantCulture);
     }
 }
 

@@ -512,10 +512,9 @@ namespace LogoSharp.Core.Ast.Expressions
                 // FLESSIBILITÀ: Se nullo o non è una lista, crea lista vuota e prosegui
                 if (sourceValue == null) sourceValue = new List<object>();
 
-                var sourceList = sourceValue;
                 var resultList = new List<object>();
 
-                foreach (var item in sourceList)
+                foreach (var item in sourceValue)
                 {
                     // Invoca la Lambda
                     var result = _lambda.Invoke(ctx, new List<object?> { item });
@@ -557,10 +556,9 @@ namespace LogoSharp.Core.Ast.Expressions
 
                 if (sourceValue == null) sourceValue = new List<object>();
 
-                var sourceList = sourceValue;
                 var resultList = new List<object>();
 
-                foreach (var item in sourceList)
+                foreach (var item in sourceValue)
                 {
                     // Esegue la Lambda
                     var result = _lambda.Invoke(ctx, new List<object?> { item });
@@ -675,14 +673,14 @@ namespace LogoSharp.Core.Ast.Expressions
         public override void Execute(ExecutionContext ctx)
         {
             _left.Execute(ctx); 
-            var num1 = Convert.ToDouble(ctx.LastValue);
+            var valLeft = Convert.ToDouble(ctx.LastValue);
             _right.Execute(ctx); 
-            var num2 = Convert.ToDouble(ctx.LastValue);
-            var result = num1 + num2;
+            var valRight = Convert.ToDouble(ctx.LastValue);
+            var result = valLeft + valRight;
             ctx.LastValue = result;
             if (ctx.Cantor != null)
             {
-                ctx.Cantor.AddOperation("sum", num1, num2, result);
+                ctx.Cantor.AddOperation("sum", valLeft, valRight, result);
                 ctx.HasGraphicsChanged = true;
             }
         }
