@@ -107,7 +107,7 @@ namespace LogoSharp.GeoGebra.Forms
 
 
 
-            // Esegui l'addestramento (caricamento) delle procedure salvate su disco all'avvio
+            // Carica le procedure salvate su disco all'avvio
             foreach (var proc in ProcedureStorage.LoadProcedureTexts())
             {
                 // Saved procedures are replayed through the engine before the UI exists. This runs

@@ -201,11 +201,11 @@ namespace LogoSharp.GeoGebra.Graphics
         }
 
 
-        public async Task<double> GetDistanceAsync(object name1, object name2)
+        public async Task<double> GetDistanceAsync(object arg1, object arg2)
         {
             // The JS concatenation builds e.g. Distance(A,B). The value of the first label created
             // is then read from the comma-separated labels.
-            string js = $@"ggbApplet.getValue(ggbApplet.evalCommandGetLabels('Distance(' + {JsonConvert.SerializeObject(ConvertToGeoGebraArg(name1))} + ',' + {JsonConvert.SerializeObject(ConvertToGeoGebraArg(name2))} + ')').split(',')[0])";
+            string js = $@"ggbApplet.getValue(ggbApplet.evalCommandGetLabels('Distance(' + {JsonConvert.SerializeObject(ConvertToGeoGebraArg(arg1))} + ',' + {JsonConvert.SerializeObject(ConvertToGeoGebraArg(arg2))} + ')').split(',')[0])";
             string? result = await ExecAsync(js);
             return double.TryParse(result, NumberStyles.Any, CultureInfo.InvariantCulture, out var val) ? val : 0.0;
         }
