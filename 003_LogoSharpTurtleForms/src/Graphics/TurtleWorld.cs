@@ -65,7 +65,7 @@ namespace LogoSharp.Turtle.Graphics
             HasChanges = true;
         }
 
-        public void SetPenColor(int colorCode) => _penColor = Palette[((colorCode % 16) + 16) % 16];
+        public void SetPenColor(int colorCode) => _penColor = Palette[((colorCode % Palette.Length) + Palette.Length) % Palette.Length];
 
         public void HideTurtle() => SetVisible(false);
 
