@@ -3,7 +3,7 @@ using LogoSharp.GeoGebra.Forms;
 
 namespace LogoSharp.Tests;
 
-/// <summary>The GeoGebra program's own editor, console and files (jobs 8 and 15).</summary>
+/// <summary>The GeoGebra program's own editor, console and files.</summary>
 public class GeoGebraFormTests
 {
     public GeoGebraFormTests() => TestDesktop.Use();

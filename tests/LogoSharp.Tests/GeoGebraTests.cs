@@ -6,7 +6,7 @@ using ExecutionContext = LogoSharp.Core.Runtime.ExecutionContext;
 
 namespace LogoSharp.Tests;
 
-/// <summary>GeoGebra program jobs 13 and 14, through LogoEngine with the real GeoGebraWorld and geogebra.html.</summary>
+/// <summary>GeoGebra constructions and queries, through LogoEngine with the real GeoGebraWorld and geogebra.html.</summary>
 public class GeoGebraTests : EngineTests
 {
     public GeoGebraTests() : base(NewWorld())

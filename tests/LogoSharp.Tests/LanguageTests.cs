@@ -3,7 +3,7 @@ using LogoSharp.Core.Ast.Statements;
 
 namespace LogoSharp.Tests;
 
-/// <summary>Language jobs 1-9, through LogoEngine.Execute on a real ExecutionContext.</summary>
+/// <summary>The language, through LogoEngine.Execute on a real ExecutionContext.</summary>
 public class LanguageTests : EngineTests
 {
     public LanguageTests() : base(null)

@@ -8,7 +8,7 @@ using ExecutionContext = LogoSharp.Core.Runtime.ExecutionContext;
 
 namespace LogoSharp.Tests;
 
-/// <summary>The turtle program's own editor, console and saved procedures (jobs 7, 8 and 12).</summary>
+/// <summary>The turtle program's own editor, console and saved procedures.</summary>
 public class TurtleFormTests
 {
     public TurtleFormTests() => TestDesktop.Use();

@@ -6,7 +6,7 @@ using ExecutionContext = LogoSharp.Core.Runtime.ExecutionContext;
 
 namespace LogoSharp.Tests;
 
-/// <summary>Turtle program jobs 10 and 11, through LogoEngine with the real TurtleWorld.</summary>
+/// <summary>Turtle drawing and levels, through LogoEngine with the real TurtleWorld.</summary>
 public class TurtleTests
 {
     private readonly TurtleWorld _world = new(1600, 1200);
